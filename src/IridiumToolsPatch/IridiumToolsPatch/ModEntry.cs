@@ -1,5 +1,5 @@
 using System;
-using Harmony;
+using HarmonyLib;
 using StardewModdingAPI;
 using System.Reflection;
 using StardewValley;
@@ -19,7 +19,7 @@ namespace IridiumToolsPatch
             config = Helper.ReadConfig<ModConfig>();
 
             // 打补丁
-            var h = HarmonyInstance.Create("ModAuthor.PatchedIridiumTools");
+            var h = new Harmony("ModAuthor.PatchedIridiumTools");
 
             // Tool类的tilesAffected函数获取原版实现
             Type[] type = { typeof(Vector2), typeof(int), typeof(Farmer) };
