@@ -19,7 +19,7 @@ namespace IridiumToolsPatch
             config = Helper.ReadConfig<ModConfig>();
 
             // 打补丁
-            var h = new Harmony("ModAuthor.PatchedIridiumTools");
+            var harmony = new Harmony("ModAuthor.PatchedIridiumTools");
 
             // Tool类的tilesAffected函数获取原版实现
             Type[] type = { typeof(Vector2), typeof(int), typeof(Farmer) };
@@ -29,7 +29,7 @@ namespace IridiumToolsPatch
             MethodInfo postfix = typeof(PatchedIridiumTilesAffected).GetMethod("Postfix");
 
             // 应用补丁：给原方法加上后缀
-            h.Patch(original, null, new HarmonyMethod(postfix));
+            harmony.Patch(original, null, new HarmonyMethod(postfix));
 
         }
     }
