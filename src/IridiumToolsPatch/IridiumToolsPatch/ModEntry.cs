@@ -22,8 +22,8 @@ namespace IridiumToolsPatch
             var harmony = new Harmony("ModAuthor.PatchedIridiumTools");
 
             // Tool类的tilesAffected函数获取原版实现
-            Type[] type = { typeof(Vector2), typeof(int), typeof(Farmer) };
-            MethodInfo original = typeof(Tool).GetMethod("tilesAffected", BindingFlags.NonPublic | BindingFlags.Instance, null, type, null);
+            Type[] parameterTypes = { typeof(Vector2), typeof(int), typeof(Farmer) };
+            MethodInfo original = typeof(Tool).GetMethod("tilesAffected", BindingFlags.NonPublic | BindingFlags.Instance, null, parameterTypes, null);
             
             // 构造我们的实现
             MethodInfo postfix = typeof(PatchedIridiumTilesAffected).GetMethod("Postfix");
